@@ -3,6 +3,11 @@ using System;
 namespace RENNOVAN
 {
     /// <summary>
+    /// Grenzwertmodus einer Sitzung
+    /// </summary>
+    public enum GlobalLimitModus { gmNoLimit, gmLowerLimit, gmUpperLimit, gmLimits }
+
+    /// <summary>
     /// Holds the shared constants and limit-mode helpers; every member is static or const.
     /// </summary>
     public class RennoVan
