@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
 using RENNOVAN;
 using pfile;
 
@@ -188,7 +190,39 @@ namespace JALROBEX
         /// </returns>
         public bool LoadData(String filename)
         {
-            // Always reports success and does not touch the file or the value list.
+            // Lines that hold no record (header, blank line) are passed over; numbers and dates
+            // of the file are in the invariant culture. The session only changes on success.
+            String[] lines;
+            try
+            {
+                lines = File.ReadAllLines(filename);
+            }
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+            {
+                return false;
+            }
+
+            List<GM75DataObject> values = new List<GM75DataObject>();
+            foreach (String line in lines)
+            {
+                double dValue;
+                DateTime dtValue;
+                if (line.Length >= RennoVan.cImportSatzLen
+                    && double.TryParse(line.Substring(RennoVan.cImportLusterBeginPos, RennoVan.cImportLusterEndPos - RennoVan.cImportLusterBeginPos),
+                                       NumberStyles.Float, CultureInfo.InvariantCulture, out dValue)
+                    && DateTime.TryParseExact(line.Substring(RennoVan.cImportDateBeginPos, RennoVan.cImportSatzLen - RennoVan.cImportDateBeginPos),
+                                              RennoVan.cImportDateFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out dtValue))
+                {
+                    values.Add(new GM75DataObject { Index = values.Count + 1, Value = dValue, DateTime = dtValue });
+                }
+            }
+
+            if (values.Count == 0)
+            {
+                return false;
+            }
+            _values = values;
+            _sessionsInFilename = filename;
             return true;
         }
 
@@ -201,8 +235,19 @@ namespace JALROBEX
         /// </returns>
         public bool SaveData(String filename)
         {
-            // Always reports success without writing anything.
-            return true;
+            // Writes one record per reading in the import layout, so LoadData reads it back.
+            if (_values.Count == 0)
+            {
+                return false;
+            }
+
+            List<String> lines = new List<String>();
+            foreach (GM75DataObject obj in _values)
+            {
+                lines.Add(obj.Value.ToString("0.0", CultureInfo.InvariantCulture).PadLeft(RennoVan.cImportLusterEndPos - RennoVan.cImportLusterBeginPos)
+                          + " " + obj.DateTime.ToString(RennoVan.cImportDateFormat, CultureInfo.InvariantCulture));
+            }
+            return WriteLines(filename, lines);
         }
 
         /// <summary>
@@ -219,8 +264,21 @@ namespace JALROBEX
         public bool ExportData(String filename, MITEZA_GLOBALS_001.GlobalDateFormat dtFormat, 
                                 MITEZA_GLOBALS_001.GlobalTimeFormat tmFormat, List<GM75DataObject> values, String delimiter = ";")
         {
-            // Always reports success; none of the parameters are used.
-            return true;
+            // One line per reading: number, value, date, time in the current culture, no header.
+            if (values == null || values.Count == 0)
+            {
+                return false;
+            }
+
+            String sDateFormat = (dtFormat == MITEZA_GLOBALS_001.GlobalDateFormat.gdLongDate) ? "D" : "d";
+            String sTimeFormat = (tmFormat == MITEZA_GLOBALS_001.GlobalTimeFormat.gtLongTime) ? "T" : "t";
+            List<String> lines = new List<String>();
+            foreach (GM75DataObject obj in values)
+            {
+                lines.Add(String.Join(delimiter, obj.Index.ToString(CultureInfo.CurrentCulture), obj.Value.ToString(CultureInfo.CurrentCulture),
+                                      obj.DateTime.ToString(sDateFormat, CultureInfo.CurrentCulture), obj.DateTime.ToString(sTimeFormat, CultureInfo.CurrentCulture)));
+            }
+            return WriteLines(filename, lines);
         }
 
         /// <summary>
@@ -282,6 +340,24 @@ namespace JALROBEX
         #endregion
 
         #region ===================>> Methoden <<======================
+        /// <summary>
+        /// Schreibt die Zeilen in eine Datei.
+        /// </summary>
+        /// <param name="filename">zu schreibende Datei</param>
+        /// <param name="lines">Zeilen</param>
+        /// <returns>true = Datei geschrieben, false = Zugriffsfehler</returns>
+        private static bool WriteLines(String filename, List<String> lines)
+        {
+            try
+            {
+                File.WriteAllLines(filename, lines);
+            }
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+            {
+                return false;
+            }
+            return true;
+        }
         #endregion
 
         #region ===================>> Events <<========================
